@@ -1,0 +1,7 @@
+// UMKBRequests holds only the members that LansaTix uses.
+namespace UMKBRequests
+{
+    public class Patient
+    {
+    }
+}

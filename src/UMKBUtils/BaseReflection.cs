@@ -1,0 +1,7 @@
+// UMKBUtils holds only the members that LansaTix uses.
+namespace UMKBUtils
+{
+    public class BaseReflection
+    {
+    }
+}
